@@ -1,33 +1,61 @@
 using System;
+using System.Reflection;
 using ColorEncrypt;
+using Elroro.Kps.Sample.Net.Utilities;
+using Elroro.Kps.Sample.Net.WCF;
 
 namespace Ornek
 {
     /// <summary>
     /// One command per job; each sets the job's inputs from the command line, runs it and prints
-    /// what its properties hold.
+    /// what its properties hold. The KPS commands take the routing service's address from the
+    /// BindingBilesikKutukSorgulaKimlikNoServis endpoint in App.config.
     /// </summary>
     internal static class Program
     {
+        private const string Kullanim = @"Kullanim:
+  Ornek renkli <json>
+  Ornek bilesik <kullanici> <sifre> <tc kimlik no>
+  Ornek adresno <kullanici> <sifre> <tc kimlik no>";
+
         private static int Main(string[] args)
         {
+            string routing = ConfigSettings.GetEndpointAddress("BindingBilesikKutukSorgulaKimlikNoServis");
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "renkli" when args.Length == 2:
                     Enc enc = new Enc { Json = args[1] };
                     enc.Encryption();
-                    Yaz("ErrorCode", enc.ErrorCode, "ErrorMessage", enc.ErrorMessage, "EncJson", enc.EncJson);
+                    Yaz(enc);
                     return enc.ErrorCode;
+                case "bilesik" when args.Length == 4:
+                    return Calistir(new KisiBilgileri { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], ArananTCKimlikNo = args[3] }, "TCKimlikNoSorgula");
+                case "adresno" when args.Length == 4:
+                    return Calistir(new AdresNoBilgisi { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], TCKimlikNo = args[3] }, "AdresNoSorgula");
                 default:
-                    Console.Error.WriteLine("Kullanim: Ornek renkli <json>");
+                    Console.Error.WriteLine(Kullanim);
                     return 2;
             }
         }
 
-        private static void Yaz(params object[] adDeger)
+        /// <summary>
+        /// Reads the job's bool property, which runs the query, then prints it and the rest.
+        /// </summary>
+        private static int Calistir(object nesne, string isAdi)
         {
-            for (int i = 0; i < adDeger.Length; i += 2)
-                Console.WriteLine(adDeger[i] + ": " + adDeger[i + 1]);
+            object sonuc = nesne.GetType().GetProperty(isAdi).GetValue(nesne);
+            Console.WriteLine(isAdi + ": " + sonuc);
+            Yaz(nesne, isAdi);
+            return true.Equals(sonuc) ? 0 : 1;
+        }
+
+        private static void Yaz(object nesne, string haric = null)
+        {
+            foreach (PropertyInfo ozellik in nesne.GetType().GetProperties())
+            {
+                if (ozellik.CanRead && ozellik.Name != haric && !ozellik.Name.StartsWith("fnSet"))
+                    Console.WriteLine(ozellik.Name + ": " + ozellik.GetValue(nesne));
+            }
         }
     }
 }

@@ -6,7 +6,6 @@ using Elroro.Kps.Sample.Net.WCF.BilesikKutukSorgula;
 using Microsoft.IdentityModel.Protocols.WSTrust;
 using Elroro.Kps.Sample.Net.Utilities;
 using System.ServiceModel;
-using Microsoft.IdentityModel.Protocols.WSTrust.Bindings;
 
 namespace Elroro.Kps.Sample.Net.WCF
 {
@@ -74,7 +73,7 @@ namespace Elroro.Kps.Sample.Net.WCF
                     cf.Credentials.SupportInteractive = false;
 
                     cf.ConfigureChannelFactory();
-                    KimlikNoSorgulaAdresServis channel = cf.CreateChannelWithIssuedToken(KPSServiceFactory.Instance.CreateToken());
+                    KimlikNoSorgulaAdresServis channel = ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KPSServiceFactory.Instance.CreateToken());
 
                     List<KimlikNoileAdresSorguKriteri> sorgulaParam = new List<KimlikNoileAdresSorguKriteri>();
                     // TCKimlikNo must parse as a long; otherwise the exception path returns false.

@@ -5,7 +5,6 @@ using Elroro.Kps.Sample.WCF.Utilities;
 using Elroro.Kps.Sample.Net.Utilities;
 using Microsoft.IdentityModel.Protocols.WSTrust;
 using System.ServiceModel;
-using Microsoft.IdentityModel.Protocols.WSTrust.Bindings;
 
 namespace Elroro.Kps.Sample.Net.WCF
 {
@@ -140,7 +139,7 @@ namespace Elroro.Kps.Sample.Net.WCF
                     // relies on the factory being configured first. Each read asks for a fresh
                     // token.
                     cf.ConfigureChannelFactory();
-                    BilesikKutukSorgulaKimlikNoServis channel = cf.CreateChannelWithIssuedToken(KPSServiceFactory.Instance.CreateToken());
+                    BilesikKutukSorgulaKimlikNoServis channel = ChannelFactoryOperations.CreateChannelWithIssuedToken(cf, KPSServiceFactory.Instance.CreateToken());
 
                     List<BilesikKutukSorgulaKimlikNoSorguKriteri> sorgulaParam = new List<BilesikKutukSorgulaKimlikNoSorguKriteri>();
                     sorgulaParam.Add(new BilesikKutukSorgulaKimlikNoSorguKriteri() { KimlikNo = long.Parse(_ArananTCKimlikNo) });

@@ -4,6 +4,8 @@ using System.IdentityModel.Tokens;
 using System.ServiceModel.Security;
 using Elroro.Kps.Sample.Net.Utilities;
 using System.ServiceModel;
+using WSTrustChannel = Microsoft.IdentityModel.Protocols.WSTrust.WSTrustChannel;
+using WSTrustChannelFactory = Microsoft.IdentityModel.Protocols.WSTrust.WSTrustChannelFactory;
 
 namespace Elroro.Kps.Sample.WCF.Utilities
 {

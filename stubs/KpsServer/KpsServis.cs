@@ -1,0 +1,179 @@
+// The stand-in KPS server's services: the STS, which issues tokens to the users in kisiler.xml, and
+// the KPS services, which answer from the people there to calls that carry a valid token.
+namespace KpsServer
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.ServiceModel;
+    using System.ServiceModel.Channels;
+    using System.Xml;
+    using System.Xml.Linq;
+    using Elroro.Kps.Sample.Net.WCF.AdresNoSorgula;
+
+    [ServiceContract]
+    public interface IssuerServis
+    {
+        [OperationContract(Action = "http://docs.oasis-open.org/ws-sx/ws-trust/200512/RST/Issue", ReplyAction = KpsServis.IssueReplyAction)]
+        Message Issue(Message request);
+    }
+
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, AddressFilterMode = AddressFilterMode.Any, IncludeExceptionDetailInFaults = true)]
+    public class KpsServis : IssuerServis, BilesikKutukSorgulaKimlikNoServis, KimlikNoSorgulaAdresServis
+    {
+        public const string IssueReplyAction = "http://docs.oasis-open.org/ws-sx/ws-trust/200512/RSTRC/IssueFinal";
+        public static readonly Type[] RoutingContracts = { typeof(BilesikKutukSorgulaKimlikNoServis), typeof(KimlikNoSorgulaAdresServis) };
+
+        private static readonly XNamespace Trust = "http://docs.oasis-open.org/ws-sx/ws-trust/200512";
+        private static readonly XNamespace Wsse = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
+        private static readonly XNamespace Wsu = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd";
+        private static readonly XNamespace Jeton = "urn:KpsServer:token";
+        private static readonly TimeSpan JetonOmru = TimeSpan.FromMinutes(30);
+        private const string KayitYokAciklama = "Kayıt bulunamadı.";
+
+        private readonly XDocument veri;
+        private readonly ConcurrentDictionary<string, DateTime> jetonlar = new ConcurrentDictionary<string, DateTime>();
+
+        public KpsServis(XDocument veri)
+        {
+            this.veri = veri;
+        }
+
+        /// <summary>
+        /// Issues a token with an id and a lifetime when the user name and password in the
+        /// wsse:Security header belong to a user in the data file; else a fault.
+        /// </summary>
+        public Message Issue(Message request)
+        {
+            XElement kullanici = GuvenlikBasligi(request.Headers)?.Element(Wsse + "UsernameToken");
+            string ad = (string)kullanici?.Element(Wsse + "Username");
+            string sifre = (string)kullanici?.Element(Wsse + "Password");
+            if (ad == null || !veri.Root.Elements("Kullanici").Any(k => (string)k.Attribute("Ad") == ad && (string)k.Attribute("Sifre") == sifre))
+                return Message.CreateMessage(request.Version, FaultCode.CreateSenderFaultCode("FailedAuthentication", Wsse.NamespaceName), "Kullanıcı adı veya şifre hatalı.", IssueReplyAction);
+
+            string id = Guid.NewGuid().ToString();
+            DateTime baslangic = DateTime.UtcNow;
+            jetonlar[id] = baslangic + JetonOmru;
+
+            XElement cevap = new XElement(Trust + "RequestSecurityTokenResponseCollection",
+                new XElement(Trust + "RequestSecurityTokenResponse",
+                    new XElement(Trust + "Lifetime",
+                        new XElement(Wsu + "Created", XmlConvert.ToString(baslangic, XmlDateTimeSerializationMode.Utc)),
+                        new XElement(Wsu + "Expires", XmlConvert.ToString(baslangic + JetonOmru, XmlDateTimeSerializationMode.Utc))),
+                    new XElement(Trust + "RequestedSecurityToken", new XElement(Jeton + "Token", new XAttribute("Id", id)))));
+            return Message.CreateMessage(request.Version, IssueReplyAction, cevap.CreateReader());
+        }
+
+        public BilesikKutukBilgileriSonucu Sorgula(List<BilesikKutukSorgulaKimlikNoSorguKriteri> kriterListesi)
+        {
+            JetonDenetle();
+            return new BilesikKutukBilgileriSonucu { SorguSonucu = kriterListesi.Select(k => BilesikKutuk(Kisi(k.KimlikNo))).ToList() };
+        }
+
+        public KimlikNoileKisiAdresBilgileriSonucu Sorgula(List<KimlikNoileAdresSorguKriteri> kriterListesi)
+        {
+            JetonDenetle();
+            return new KimlikNoileKisiAdresBilgileriSonucu
+            {
+                SorguSonucu = kriterListesi.Select(k => Kisi(k.KimlikNo)?.Element("Adres")).Select(adres => adres == null
+                    ? new KimlikNoileKisiAdresBilgileri { HataBilgisi = new Parametre { Kod = 1, Aciklama = KayitYokAciklama } }
+                    : new KimlikNoileKisiAdresBilgileri { YerlesimYeriAdresi = new YerlesimYeriAdresi { AdresNo = (long?)adres.Attribute("AdresNo") } }).ToList()
+            };
+        }
+
+        private static BilesikKutukBilgileri BilesikKutuk(XElement kisi)
+        {
+            switch (kisi?.Name.LocalName)
+            {
+                case "Vatandas":
+                    return new BilesikKutukBilgileri
+                    {
+                        TCVatandasiKisiKutukleri = new TCVatandasiKisiKutukleri
+                        {
+                            KisiBilgisi = new TCVatandasiKisiBilgisi
+                            {
+                                AnneTCKimlikNo = (long?)kisi.Attribute("AnneTCKimlikNo"),
+                                DogumYerKod = (int?)kisi.Attribute("DogumYerKod"),
+                                DurumBilgisi = kisi.Element("MedeniHal") == null ? null : new DurumBilgisi { MedeniHal = Parametre(kisi.Element("MedeniHal")) },
+                                KayitYeriBilgisi = new KayitYeriBilgisi
+                                {
+                                    AileSiraNo = (int?)kisi.Attribute("AileSiraNo"),
+                                    BireySiraNo = (int?)kisi.Attribute("BireySiraNo"),
+                                    Cilt = Parametre(kisi.Element("Cilt")),
+                                    Il = Parametre(kisi.Element("Il")),
+                                    Ilce = Parametre(kisi.Element("Ilce")),
+                                },
+                                TCKimlikNo = (long?)kisi.Attribute("KimlikNo"),
+                                TemelBilgisi = Temel(kisi.Element("Temel")),
+                            },
+                            NufusCuzdaniBilgisi = new NufusCuzdaniBilgisi { No = (int?)kisi.Attribute("CuzdanNo"), Seri = (string)kisi.Attribute("CuzdanSeri") },
+                            TCKKBilgisi = new TCKKBilgisi { SeriNo = (string)kisi.Attribute("TCKKSeriNo") },
+                        }
+                    };
+                case "MaviKartli":
+                    XElement kart = kisi.Element("MaviKart");
+                    return new BilesikKutukBilgileri
+                    {
+                        MaviKartliKisiKutukleri = new MaviKartliKisiKutukleri
+                        {
+                            KisiBilgisi = new MaviKartliKisiBilgisi { KimlikNo = (long?)kisi.Attribute("KimlikNo"), TemelBilgisi = Temel(kisi.Element("Temel")) },
+                            MaviKartBilgisi = new MaviKartBilgisi { Ad = (string)kart.Attribute("Ad"), KimlikNo = (long?)kart.Attribute("KimlikNo"), Soyad = (string)kart.Attribute("Soyad") },
+                        }
+                    };
+                case "Yabanci":
+                    TemelBilgisi temel = Temel(kisi.Element("Temel"));
+                    return new BilesikKutukBilgileri
+                    {
+                        YabanciKisiKutukleri = new YabanciKisiKutukleri
+                        {
+                            KisiBilgisi = new YabanciKisiBilgisi { DogumTarih = temel.DogumTarih, KimlikNo = (long?)kisi.Attribute("KimlikNo"), TemelBilgisi = temel }
+                        }
+                    };
+                default:
+                    return new BilesikKutukBilgileri { HataBilgisi = new Parametre { Kod = 1, Aciklama = KayitYokAciklama } };
+            }
+        }
+
+        private static TemelBilgisi Temel(XElement temel)
+        {
+            return new TemelBilgisi
+            {
+                Ad = (string)temel.Attribute("Ad"),
+                AnneAd = (string)temel.Attribute("AnneAd"),
+                BabaAd = (string)temel.Attribute("BabaAd"),
+                Cinsiyet = Parametre(temel.Element("Cinsiyet")),
+                DogumTarih = new TarihBilgisi { Gun = (int?)temel.Attribute("Gun"), Ay = (int?)temel.Attribute("Ay"), Yil = (int?)temel.Attribute("Yil") },
+                DogumYer = (string)temel.Attribute("DogumYer"),
+                Soyad = (string)temel.Attribute("Soyad"),
+            };
+        }
+
+        private static Parametre Parametre(XElement parametre)
+        {
+            return parametre == null ? null : new Parametre { Kod = (int?)parametre.Attribute("Kod"), Aciklama = (string)parametre.Attribute("Aciklama") };
+        }
+
+        private XElement Kisi(long? kimlikNo)
+        {
+            return veri.Root.Elements().FirstOrDefault(e => e.Name != "Kullanici" && (long?)e.Attribute("KimlikNo") == kimlikNo);
+        }
+
+        /// <summary>
+        /// Every KPS call must carry, in its wsse:Security header, a token this server issued that is
+        /// still valid; else a fault.
+        /// </summary>
+        private void JetonDenetle()
+        {
+            string id = (string)GuvenlikBasligi(OperationContext.Current.IncomingMessageHeaders)?.Element(Jeton + "Token")?.Attribute("Id");
+            if (id == null || !jetonlar.TryGetValue(id, out DateTime bitis) || bitis <= DateTime.UtcNow)
+                throw new FaultException("Geçerli bir güvenlik jetonu yok.");
+        }
+
+        private static XElement GuvenlikBasligi(MessageHeaders basliklar)
+        {
+            int i = basliklar.FindHeader("Security", Wsse.NamespaceName);
+            return i < 0 ? null : (XElement)XNode.ReadFrom(basliklar.GetReaderAtHeader(i));
+        }
+    }
+}
