@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
-using Drasalor.Kps.v2.Utilities;
+using Elroro.Kps.Sample.Net.Utilities;
+using Elroro.Kps.Sample.WCF.Utilities;
 using System.IdentityModel.Selectors;
 using Drasalor.Kps.v2.KPSKimlik;
 using System.IdentityModel.Tokens;
 using Microsoft.IdentityModel.Protocols.WSTrust;
 using Drasalor.Kps.v2.KisiSorgulaKisiBilgi;
 using Drasalor.Kps.v2.KisiSorgulaKayitYeri;
+using Elroro.Kps.Sample.Net.WCF.KisiListele;
 
 namespace Drasalor.Kps.v2
 {
@@ -217,7 +219,7 @@ namespace Drasalor.Kps.v2
                     ChannelFactoryOperations.ConfigureChannelFactory<KisiSorgulaTCKimlikNoServis>(KisiSorgulaTCKimlikNoServisfactory);
                     // Each read of the property builds a new factory, token and channel, so
                     // reading TCKimlikNoSorgula twice sends two requests.
-                    KisiSorgulaTCKimlikNoServis KisiSorgulaTCKimlikNoServisproxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaTCKimlikNoServis>(KisiSorgulaTCKimlikNoServisfactory, KPSServiceFactory.Instance.CreateToken(1));
+                    KisiSorgulaTCKimlikNoServis KisiSorgulaTCKimlikNoServisproxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaTCKimlikNoServis>(KisiSorgulaTCKimlikNoServisfactory, KPSServiceFactory.Instance.CreateToken());
                     #endregion
 
                     #region TCKimlikNo sorgusu
@@ -409,7 +411,7 @@ namespace Drasalor.Kps.v2
                     ChannelFactory<KisiSorgulaKisiBilgiServis> KisiSorgulaKisiBilgiServisfactory = new ChannelFactory<KisiSorgulaKisiBilgiServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
                     KisiSorgulaKisiBilgiServisfactory.Credentials.SupportInteractive = false;
                     ChannelFactoryOperations.ConfigureChannelFactory<KisiSorgulaKisiBilgiServis>(KisiSorgulaKisiBilgiServisfactory);
-                    KisiSorgulaKisiBilgiServis ServisProxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaKisiBilgiServis>(KisiSorgulaKisiBilgiServisfactory, KPSServiceFactory.Instance.CreateToken(1));
+                    KisiSorgulaKisiBilgiServis ServisProxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaKisiBilgiServis>(KisiSorgulaKisiBilgiServisfactory, KPSServiceFactory.Instance.CreateToken());
                     #endregion
 
                     #region TCKimlikNo sorgusu
@@ -596,7 +598,7 @@ namespace Drasalor.Kps.v2
                     ChannelFactory<KisiSorgulaKayitYeriServis> KisiSorgulaKayitYeriServisfactory = new ChannelFactory<KisiSorgulaKayitYeriServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
                     KisiSorgulaKayitYeriServisfactory.Credentials.SupportInteractive = false;
                     ChannelFactoryOperations.ConfigureChannelFactory<KisiSorgulaKayitYeriServis>(KisiSorgulaKayitYeriServisfactory);
-                    KisiSorgulaKayitYeriServis KisiSorgulaKayitYeriServisproxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaKayitYeriServis>(KisiSorgulaKayitYeriServisfactory, KPSServiceFactory.Instance.CreateToken(1));
+                    KisiSorgulaKayitYeriServis KisiSorgulaKayitYeriServisproxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaKayitYeriServis>(KisiSorgulaKayitYeriServisfactory, KPSServiceFactory.Instance.CreateToken());
                     #endregion
 
                     #region TCKimlikNo sorgusu

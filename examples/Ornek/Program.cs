@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Reflection;
 using ColorEncrypt;
+using Drasalor.Kps.v2;
 using Elroro.Kps.Sample.Net.Utilities;
 using Elroro.Kps.Sample.Net.WCF;
 
@@ -16,7 +18,10 @@ namespace Ornek
         private const string Kullanim = @"Kullanim:
   Ornek renkli <json>
   Ornek bilesik <kullanici> <sifre> <tc kimlik no>
-  Ornek adresno <kullanici> <sifre> <tc kimlik no>";
+  Ornek adresno <kullanici> <sifre> <tc kimlik no>
+  Ornek kisibilgileri <kullanici> <sifre> <tc kimlik no>
+  Ornek kisibilgi <kullanici> <sifre> <ad> <soyad> <anne ad> <baba ad> <dogum tarihi yyyy-aa-gg> <dogum yeri> <0 erkek|1 kadin>
+  Ornek kayityeri <kullanici> <sifre> <aile sira no> <birey sira no> <cilt> <ilce kodu>";
 
         private static int Main(string[] args)
         {
@@ -29,9 +34,19 @@ namespace Ornek
                     Yaz(enc);
                     return enc.ErrorCode;
                 case "bilesik" when args.Length == 4:
-                    return Calistir(new KisiBilgileri { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], ArananTCKimlikNo = args[3] }, "TCKimlikNoSorgula");
+                    return Calistir(new Elroro.Kps.Sample.Net.WCF.KisiBilgileri { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], ArananTCKimlikNo = args[3] }, "TCKimlikNoSorgula");
                 case "adresno" when args.Length == 4:
                     return Calistir(new AdresNoBilgisi { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], TCKimlikNo = args[3] }, "AdresNoSorgula");
+                case "kisibilgileri" when args.Length == 4:
+                    return Calistir(new Drasalor.Kps.v2.KisiBilgileri { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], ArananTCKimlikNo = args[3] }, "TCKimlikNoSorgula");
+                case "kisibilgi" when args.Length == 10:
+                    return Calistir(new SorgulaKisiBilgi
+                    {
+                        fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], Ad = args[3], Soyad = args[4], AnneAd = args[5], BabaAd = args[6],
+                        DogumTarih = DateTime.Parse(args[7], CultureInfo.InvariantCulture), DogumYer = args[8], Cinsiyet = int.Parse(args[9])
+                    }, "KisiBilgisindenTCNoBul");
+                case "kayityeri" when args.Length == 7:
+                    return Calistir(new SorgulaKayitYeri { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], AileSiraNo = args[3], BireySiraNo = args[4], CiltNo = args[5], Ilce = int.Parse(args[6]) }, "KayitYerindenTCNoBul");
                 default:
                     Console.Error.WriteLine(Kullanim);
                     return 2;

@@ -1,12 +1,13 @@
 // The stand-in server's own wire classes for BilesikKutukSorgulaKimlikNoServis/Sorgula, which 002 and
-// 004 both call on the same SOAP action: the union of what the two read. Parametre and TarihBilgisi
-// are 004's, which carry the same wire names.
+// 004 both call on the same SOAP action: the union of what the two read. Parametre, TarihBilgisi,
+// TemelBilgisi and KayitYeriBilgisi are 004's, which carry the same wire names and members.
 namespace KpsServer
 {
     using System.Collections.Generic;
     using System.Runtime.Serialization;
     using System.ServiceModel;
     using Elroro.Kps.Sample.Net.WCF.AdresNoSorgula;
+    using Elroro.Kps.Sample.Net.WCF.BilesikKutukSorgula;
 
     [ServiceContract(Namespace = "http://kps.nvi.gov.tr/2011/01/01")]
     public interface BilesikKutukSorgulaKimlikNoServis
@@ -60,28 +61,6 @@ namespace KpsServer
     public class DurumBilgisi
     {
         [DataMember] public Parametre MedeniHal { get; set; }
-    }
-
-    [DataContract(Namespace = "http://kps.nvi.gov.tr/2011/01/01")]
-    public class KayitYeriBilgisi
-    {
-        [DataMember] public int? AileSiraNo { get; set; }
-        [DataMember] public int? BireySiraNo { get; set; }
-        [DataMember] public Parametre Cilt { get; set; }
-        [DataMember] public Parametre Il { get; set; }
-        [DataMember] public Parametre Ilce { get; set; }
-    }
-
-    [DataContract(Namespace = "http://kps.nvi.gov.tr/2011/01/01")]
-    public class TemelBilgisi
-    {
-        [DataMember] public string Ad { get; set; }
-        [DataMember] public string AnneAd { get; set; }
-        [DataMember] public string BabaAd { get; set; }
-        [DataMember] public Parametre Cinsiyet { get; set; }
-        [DataMember] public TarihBilgisi DogumTarih { get; set; }
-        [DataMember] public string DogumYer { get; set; }
-        [DataMember] public string Soyad { get; set; }
     }
 
     [DataContract(Namespace = "http://kps.nvi.gov.tr/2011/01/01")]

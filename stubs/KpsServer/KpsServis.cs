@@ -5,12 +5,17 @@ namespace KpsServer
     using System;
     using System.Collections.Concurrent;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using System.Xml;
     using System.Xml.Linq;
+    using Drasalor.Kps.v2.KisiSorgulaKayitYeri;
+    using Drasalor.Kps.v2.KisiSorgulaKisiBilgi;
+    using Drasalor.Kps.v2.KPSKimlik;
     using Elroro.Kps.Sample.Net.WCF.AdresNoSorgula;
+    using Elroro.Kps.Sample.Net.WCF.BilesikKutukSorgula;
 
     [ServiceContract]
     public interface IssuerServis
@@ -20,17 +25,18 @@ namespace KpsServer
     }
 
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, AddressFilterMode = AddressFilterMode.Any, IncludeExceptionDetailInFaults = true)]
-    public class KpsServis : IssuerServis, BilesikKutukSorgulaKimlikNoServis, KimlikNoSorgulaAdresServis
+    public class KpsServis : IssuerServis, BilesikKutukSorgulaKimlikNoServis, KimlikNoSorgulaAdresServis,
+        KisiSorgulaTCKimlikNoServis, KisiSorgulaKisiBilgiServis, KisiSorgulaKayitYeriServis
     {
         public const string IssueReplyAction = "http://docs.oasis-open.org/ws-sx/ws-trust/200512/RSTRC/IssueFinal";
-        public static readonly Type[] RoutingContracts = { typeof(BilesikKutukSorgulaKimlikNoServis), typeof(KimlikNoSorgulaAdresServis) };
+        public static readonly Type[] RoutingContracts = { typeof(BilesikKutukSorgulaKimlikNoServis), typeof(KimlikNoSorgulaAdresServis),
+            typeof(KisiSorgulaTCKimlikNoServis), typeof(KisiSorgulaKisiBilgiServis), typeof(KisiSorgulaKayitYeriServis) };
 
         private static readonly XNamespace Trust = "http://docs.oasis-open.org/ws-sx/ws-trust/200512";
         private static readonly XNamespace Wsse = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
         private static readonly XNamespace Wsu = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd";
         private static readonly XNamespace Jeton = "urn:KpsServer:token";
         private static readonly TimeSpan JetonOmru = TimeSpan.FromMinutes(30);
-        private const string KayitYokAciklama = "Kayıt bulunamadı.";
 
         private readonly XDocument veri;
         private readonly ConcurrentDictionary<string, DateTime> jetonlar = new ConcurrentDictionary<string, DateTime>();
@@ -77,9 +83,63 @@ namespace KpsServer
             return new KimlikNoileKisiAdresBilgileriSonucu
             {
                 SorguSonucu = kriterListesi.Select(k => Kisi(k.KimlikNo)?.Element("Adres")).Select(adres => adres == null
-                    ? new KimlikNoileKisiAdresBilgileri { HataBilgisi = new Parametre { Kod = 1, Aciklama = KayitYokAciklama } }
+                    ? new KimlikNoileKisiAdresBilgileri { HataBilgisi = KayitYok() }
                     : new KimlikNoileKisiAdresBilgileri { YerlesimYeriAdresi = new YerlesimYeriAdresi { AdresNo = (long?)adres.Attribute("AdresNo") } }).ToList()
             };
+        }
+
+        public KisiBilgisiSonucu ListeleCoklu(List<KisiSorgulaTCKimlikNoSorguKriteri> kriterListesi)
+        {
+            JetonDenetle();
+            return new KisiBilgisiSonucu
+            {
+                SorguSonucu = kriterListesi.Select(k => BilesikKutuk(Kisi(k.TCKimlikNo)).TCVatandasiKisiKutukleri?.KisiBilgisi).Select(kisi => kisi == null
+                    ? new KisiBilgisi { HataBilgisi = KayitYok() }
+                    : new KisiBilgisi { KayitYeriBilgisi = kisi.KayitYeriBilgisi, TemelBilgisi = kisi.TemelBilgisi }).ToList()
+            };
+        }
+
+        /// <summary>
+        /// The citizen whose names, birth date and place (Turkish rules, any case) and sex match.
+        /// </summary>
+        public KisiBilgilerindenKisiBilgisiSonucu ListeleCoklu(List<KisiSorgulaKisiBilgiSorguKriteri> kriterListesi)
+        {
+            JetonDenetle();
+            CultureInfo tr = CultureInfo.GetCultureInfo("tr-TR");
+            Func<XElement, string, string, bool> ayni = (temel, ad, deger) => ((string)temel.Attribute(ad)).ToUpper(tr) == deger?.ToUpper(tr);
+            return new KisiBilgilerindenKisiBilgisiSonucu
+            {
+                SorguSonucu = kriterListesi.Select(k => Vatandaslar().FirstOrDefault(v =>
+                {
+                    XElement temel = v.Element("Temel");
+                    return ayni(temel, "Ad", k.Ad) && ayni(temel, "Soyad", k.Soyad) && ayni(temel, "AnneAd", k.AnneAd) && ayni(temel, "BabaAd", k.BabaAd)
+                        && ayni(temel, "DogumYer", k.DogumYer) && (int)temel.Attribute("Gun") == k.DogumTarihGun && (int)temel.Attribute("Ay") == k.DogumTarihAy
+                        && (int)temel.Attribute("Yil") == k.DogumTarihYil && (int)temel.Element("Cinsiyet").Attribute("Kod") == (int)k.Cinsiyet;
+                })).Select(v => v == null
+                    ? new KisiBilgilerindenKisiBilgisi { HataBilgisi = KayitYok() }
+                    : new KisiBilgilerindenKisiBilgisi { TCKimlikNo = (long)v.Attribute("KimlikNo") }).ToList()
+            };
+        }
+
+        /// <summary>
+        /// The citizen with that family and individual order number, volume and district.
+        /// </summary>
+        public KayitYerindenKisiBilgisiSonucu ListeleCoklu(List<KayitYerindenKisiSorguKriteri> kriterListesi)
+        {
+            JetonDenetle();
+            return new KayitYerindenKisiBilgisiSonucu
+            {
+                SorguSonucu = kriterListesi.Select(k => Vatandaslar().FirstOrDefault(v =>
+                    (int)v.Attribute("AileSiraNo") == k.AileSiraNo && (int)v.Attribute("BireySiraNo") == k.BireySiraNo
+                    && (int)v.Element("Cilt").Attribute("Kod") == k.Cilt && (int)v.Element("Ilce").Attribute("Kod") == k.Ilce)).Select(v => v == null
+                    ? new KayitYerindenKisiBilgisi { HataBilgisi = KayitYok() }
+                    : new KayitYerindenKisiBilgisi { TCKimlikNo = (long)v.Attribute("KimlikNo") }).ToList()
+            };
+        }
+
+        private IEnumerable<XElement> Vatandaslar()
+        {
+            return veri.Root.Elements("Vatandas");
         }
 
         private static BilesikKutukBilgileri BilesikKutuk(XElement kisi)
@@ -131,8 +191,13 @@ namespace KpsServer
                         }
                     };
                 default:
-                    return new BilesikKutukBilgileri { HataBilgisi = new Parametre { Kod = 1, Aciklama = KayitYokAciklama } };
+                    return new BilesikKutukBilgileri { HataBilgisi = KayitYok() };
             }
+        }
+
+        private static Parametre KayitYok()
+        {
+            return new Parametre { Kod = 1, Aciklama = "Kayıt bulunamadı." };
         }
 
         private static TemelBilgisi Temel(XElement temel)
