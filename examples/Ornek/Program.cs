@@ -5,6 +5,7 @@ using ColorEncrypt;
 using Drasalor.Kps.v2;
 using Elroro.Kps.Sample.Net.Utilities;
 using Elroro.Kps.Sample.Net.WCF;
+using KPS;
 
 namespace Ornek
 {
@@ -17,6 +18,7 @@ namespace Ornek
     {
         private const string Kullanim = @"Kullanim:
   Ornek renkli <json>
+  Ornek kisi <kullanici> <sifre> <tc kimlik no>
   Ornek bilesik <kullanici> <sifre> <tc kimlik no>
   Ornek adresno <kullanici> <sifre> <tc kimlik no>
   Ornek kisibilgileri <kullanici> <sifre> <tc kimlik no>
@@ -33,6 +35,11 @@ namespace Ornek
                     enc.Encryption();
                     Yaz(enc);
                     return enc.ErrorCode;
+                case "kisi" when args.Length == 4:
+                    Kisi kisi = new Kisi();
+                    kisi.KisiSorgula(args[1], args[2], long.Parse(args[3]));
+                    Yaz(kisi);
+                    return kisi.HataKodu;
                 case "bilesik" when args.Length == 4:
                     return Calistir(new Elroro.Kps.Sample.Net.WCF.KisiBilgileri { fnSetEndPoint = routing, fnSetUserName = args[1], fnSetPassword = args[2], ArananTCKimlikNo = args[3] }, "TCKimlikNoSorgula");
                 case "adresno" when args.Length == 4:

@@ -7,6 +7,7 @@ namespace KpsServer
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
+    using System.Reflection;
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using System.Xml;
@@ -16,6 +17,7 @@ namespace KpsServer
     using Drasalor.Kps.v2.KPSKimlik;
     using Elroro.Kps.Sample.Net.WCF.AdresNoSorgula;
     using Elroro.Kps.Sample.Net.WCF.BilesikKutukSorgula;
+    using Adres2016 = KPS.TCKimlikAdresSorgula;
 
     [ServiceContract]
     public interface IssuerServis
@@ -26,10 +28,10 @@ namespace KpsServer
 
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, AddressFilterMode = AddressFilterMode.Any, IncludeExceptionDetailInFaults = true)]
     public class KpsServis : IssuerServis, BilesikKutukSorgulaKimlikNoServis, KimlikNoSorgulaAdresServis,
-        KisiSorgulaTCKimlikNoServis, KisiSorgulaKisiBilgiServis, KisiSorgulaKayitYeriServis
+        Adres2016.KimlikNoSorgulaAdresServis, KisiSorgulaTCKimlikNoServis, KisiSorgulaKisiBilgiServis, KisiSorgulaKayitYeriServis
     {
         public const string IssueReplyAction = "http://docs.oasis-open.org/ws-sx/ws-trust/200512/RSTRC/IssueFinal";
-        public static readonly Type[] RoutingContracts = { typeof(BilesikKutukSorgulaKimlikNoServis), typeof(KimlikNoSorgulaAdresServis),
+        public static readonly Type[] RoutingContracts = { typeof(BilesikKutukSorgulaKimlikNoServis), typeof(KimlikNoSorgulaAdresServis), typeof(Adres2016.KimlikNoSorgulaAdresServis),
             typeof(KisiSorgulaTCKimlikNoServis), typeof(KisiSorgulaKisiBilgiServis), typeof(KisiSorgulaKayitYeriServis) };
 
         private static readonly XNamespace Trust = "http://docs.oasis-open.org/ws-sx/ws-trust/200512";
@@ -37,6 +39,7 @@ namespace KpsServer
         private static readonly XNamespace Wsu = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd";
         private static readonly XNamespace Jeton = "urn:KpsServer:token";
         private static readonly TimeSpan JetonOmru = TimeSpan.FromMinutes(30);
+        private static readonly XElement KayitYok = new XElement("HataBilgisi", new XAttribute("Kod", 1), new XAttribute("Aciklama", "Kayıt bulunamadı."));
 
         private readonly XDocument veri;
         private readonly ConcurrentDictionary<string, DateTime> jetonlar = new ConcurrentDictionary<string, DateTime>();
@@ -83,8 +86,31 @@ namespace KpsServer
             return new KimlikNoileKisiAdresBilgileriSonucu
             {
                 SorguSonucu = kriterListesi.Select(k => Kisi(k.KimlikNo)?.Element("Adres")).Select(adres => adres == null
-                    ? new KimlikNoileKisiAdresBilgileri { HataBilgisi = KayitYok() }
-                    : new KimlikNoileKisiAdresBilgileri { YerlesimYeriAdresi = new YerlesimYeriAdresi { AdresNo = (long?)adres.Attribute("AdresNo") } }).ToList()
+                    ? new KimlikNoileKisiAdresBilgileri { HataBilgisi = Nesne<Parametre>(KayitYok) }
+                    : new KimlikNoileKisiAdresBilgileri { YerlesimYeriAdresi = Nesne<YerlesimYeriAdresi>(adres) }).ToList()
+            };
+        }
+
+        /// <summary>
+        /// The residence address in the form its Bicim names: a town (Belde) or a province/district
+        /// centre.
+        /// </summary>
+        public Adres2016.KimlikNoileKisiAdresBilgileriSonucu Sorgula(Adres2016.KimlikNoileAdresSorguKriteri[] kriterListesi)
+        {
+            JetonDenetle();
+            return new Adres2016.KimlikNoileKisiAdresBilgileriSonucu
+            {
+                SorguSonucu = kriterListesi.Select(k => Kisi(k.KimlikNo)?.Element("Adres")).Select(adres => adres == null
+                    ? new Adres2016.KimlikNoileKisiAdresBilgileri { HataBilgisi = Nesne<Adres2016.Parametre>(KayitYok) }
+                    : new Adres2016.KimlikNoileKisiAdresBilgileri
+                    {
+                        YerlesimYeriAdresi = new Adres2016.YerlesimYeriAdresi
+                        {
+                            AdresTip = Nesne<Adres2016.Parametre>(adres.Element("AdresTip")),
+                            BeldeAdresi = (string)adres.Attribute("Bicim") == "Belde" ? Nesne<Adres2016.KimlikNoileBeldeAdresi>(adres) : null,
+                            IlIlceMerkezAdresi = (string)adres.Attribute("Bicim") == "Belde" ? null : Nesne<Adres2016.KimlikNoileIlIlceMerkezi>(adres),
+                        }
+                    }).ToArray()
             };
         }
 
@@ -94,7 +120,7 @@ namespace KpsServer
             return new KisiBilgisiSonucu
             {
                 SorguSonucu = kriterListesi.Select(k => BilesikKutuk(Kisi(k.TCKimlikNo)).TCVatandasiKisiKutukleri?.KisiBilgisi).Select(kisi => kisi == null
-                    ? new KisiBilgisi { HataBilgisi = KayitYok() }
+                    ? new KisiBilgisi { HataBilgisi = Nesne<Parametre>(KayitYok) }
                     : new KisiBilgisi { KayitYeriBilgisi = kisi.KayitYeriBilgisi, TemelBilgisi = kisi.TemelBilgisi }).ToList()
             };
         }
@@ -116,7 +142,7 @@ namespace KpsServer
                         && ayni(temel, "DogumYer", k.DogumYer) && (int)temel.Attribute("Gun") == k.DogumTarihGun && (int)temel.Attribute("Ay") == k.DogumTarihAy
                         && (int)temel.Attribute("Yil") == k.DogumTarihYil && (int)temel.Element("Cinsiyet").Attribute("Kod") == (int)k.Cinsiyet;
                 })).Select(v => v == null
-                    ? new KisiBilgilerindenKisiBilgisi { HataBilgisi = KayitYok() }
+                    ? new KisiBilgilerindenKisiBilgisi { HataBilgisi = Nesne<Parametre>(KayitYok) }
                     : new KisiBilgilerindenKisiBilgisi { TCKimlikNo = (long)v.Attribute("KimlikNo") }).ToList()
             };
         }
@@ -132,7 +158,7 @@ namespace KpsServer
                 SorguSonucu = kriterListesi.Select(k => Vatandaslar().FirstOrDefault(v =>
                     (int)v.Attribute("AileSiraNo") == k.AileSiraNo && (int)v.Attribute("BireySiraNo") == k.BireySiraNo
                     && (int)v.Element("Cilt").Attribute("Kod") == k.Cilt && (int)v.Element("Ilce").Attribute("Kod") == k.Ilce)).Select(v => v == null
-                    ? new KayitYerindenKisiBilgisi { HataBilgisi = KayitYok() }
+                    ? new KayitYerindenKisiBilgisi { HataBilgisi = Nesne<Parametre>(KayitYok) }
                     : new KayitYerindenKisiBilgisi { TCKimlikNo = (long)v.Attribute("KimlikNo") }).ToList()
             };
         }
@@ -155,14 +181,14 @@ namespace KpsServer
                             {
                                 AnneTCKimlikNo = (long?)kisi.Attribute("AnneTCKimlikNo"),
                                 DogumYerKod = (int?)kisi.Attribute("DogumYerKod"),
-                                DurumBilgisi = kisi.Element("MedeniHal") == null ? null : new DurumBilgisi { MedeniHal = Parametre(kisi.Element("MedeniHal")) },
+                                DurumBilgisi = kisi.Element("MedeniHal") == null ? null : new DurumBilgisi { MedeniHal = Nesne<Parametre>(kisi.Element("MedeniHal")) },
                                 KayitYeriBilgisi = new KayitYeriBilgisi
                                 {
                                     AileSiraNo = (int?)kisi.Attribute("AileSiraNo"),
                                     BireySiraNo = (int?)kisi.Attribute("BireySiraNo"),
-                                    Cilt = Parametre(kisi.Element("Cilt")),
-                                    Il = Parametre(kisi.Element("Il")),
-                                    Ilce = Parametre(kisi.Element("Ilce")),
+                                    Cilt = Nesne<Parametre>(kisi.Element("Cilt")),
+                                    Il = Nesne<Parametre>(kisi.Element("Il")),
+                                    Ilce = Nesne<Parametre>(kisi.Element("Ilce")),
                                 },
                                 TCKimlikNo = (long?)kisi.Attribute("KimlikNo"),
                                 TemelBilgisi = Temel(kisi.Element("Temel")),
@@ -191,32 +217,34 @@ namespace KpsServer
                         }
                     };
                 default:
-                    return new BilesikKutukBilgileri { HataBilgisi = KayitYok() };
+                    return new BilesikKutukBilgileri { HataBilgisi = Nesne<Parametre>(KayitYok) };
             }
         }
 
-        private static Parametre KayitYok()
+        /// <summary>
+        /// A T whose properties take the values of the element's attributes of the same names; null
+        /// for no element.
+        /// </summary>
+        private static T Nesne<T>(XElement oge) where T : class, new()
         {
-            return new Parametre { Kod = 1, Aciklama = "Kayıt bulunamadı." };
-        }
-
-        private static TemelBilgisi Temel(XElement temel)
-        {
-            return new TemelBilgisi
+            if (oge == null)
+                return null;
+            T nesne = new T();
+            foreach (XAttribute ozellik in oge.Attributes())
             {
-                Ad = (string)temel.Attribute("Ad"),
-                AnneAd = (string)temel.Attribute("AnneAd"),
-                BabaAd = (string)temel.Attribute("BabaAd"),
-                Cinsiyet = Parametre(temel.Element("Cinsiyet")),
-                DogumTarih = new TarihBilgisi { Gun = (int?)temel.Attribute("Gun"), Ay = (int?)temel.Attribute("Ay"), Yil = (int?)temel.Attribute("Yil") },
-                DogumYer = (string)temel.Attribute("DogumYer"),
-                Soyad = (string)temel.Attribute("Soyad"),
-            };
+                PropertyInfo hedef = typeof(T).GetProperty(ozellik.Name.LocalName);
+                if (hedef != null)
+                    hedef.SetValue(nesne, Convert.ChangeType(ozellik.Value, Nullable.GetUnderlyingType(hedef.PropertyType) ?? hedef.PropertyType, CultureInfo.InvariantCulture));
+            }
+            return nesne;
         }
 
-        private static Parametre Parametre(XElement parametre)
+        private static TemelBilgisi Temel(XElement oge)
         {
-            return parametre == null ? null : new Parametre { Kod = (int?)parametre.Attribute("Kod"), Aciklama = (string)parametre.Attribute("Aciklama") };
+            TemelBilgisi temel = Nesne<TemelBilgisi>(oge);
+            temel.Cinsiyet = Nesne<Parametre>(oge.Element("Cinsiyet"));
+            temel.DogumTarih = Nesne<TarihBilgisi>(oge);
+            return temel;
         }
 
         private XElement Kisi(long? kimlikNo)
