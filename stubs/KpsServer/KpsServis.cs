@@ -26,6 +26,8 @@ namespace KpsServer
         Message Issue(Message request);
     }
 
+    // IncludeExceptionDetailInFaults: without it Mono replaces a FaultException's own text with a
+    // generic one.
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, AddressFilterMode = AddressFilterMode.Any, IncludeExceptionDetailInFaults = true)]
     public class KpsServis : IssuerServis, BilesikKutukSorgulaKimlikNoServis, KimlikNoSorgulaAdresServis,
         Adres2016.KimlikNoSorgulaAdresServis, KisiSorgulaTCKimlikNoServis, KisiSorgulaKisiBilgiServis, KisiSorgulaKayitYeriServis
