@@ -141,19 +141,19 @@ namespace Microsoft.IdentityModel.Protocols.WSTrust
         public static T CreateChannelWithIssuedToken<T>(this ChannelFactory<T> channelFactory, SecurityToken issuedToken)
         {
             T channel = channelFactory.CreateChannel();
-            ((IContextChannel)channel).Extensions.Add(new IssuedTokenExtension((GenericXmlSecurityToken)issuedToken));
+            ((IContextChannel)channel).Extensions.Add(new IssuedTokenExtension(XElement.Parse(((GenericXmlSecurityToken)issuedToken).TokenXml.OuterXml)));
             return channel;
         }
     }
 
     internal class IssuedTokenExtension : IExtension<IContextChannel>
     {
-        public IssuedTokenExtension(GenericXmlSecurityToken token)
+        public IssuedTokenExtension(XElement tokenXml)
         {
-            Token = token;
+            TokenXml = tokenXml;
         }
 
-        public GenericXmlSecurityToken Token { get; }
+        public XElement TokenXml { get; }
 
         public void Attach(IContextChannel owner)
         {
@@ -173,7 +173,7 @@ namespace Microsoft.IdentityModel.Protocols.WSTrust
         {
             IssuedTokenExtension extension = channel.Extensions.Find<IssuedTokenExtension>();
             if (extension != null)
-                request.Headers.Add(new SecurityHeader(XElement.Parse(extension.Token.TokenXml.OuterXml)));
+                request.Headers.Add(new SecurityHeader(extension.TokenXml));
             return null;
         }
 
