@@ -104,15 +104,18 @@ namespace KpsServer
             {
                 SorguSonucu = kriterListesi.Select(k => Kisi(k.KimlikNo)?.Element("Adres")).Select(adres => adres == null
                     ? new Adres2016.KimlikNoileKisiAdresBilgileri { HataBilgisi = Nesne<Adres2016.Parametre>(KayitYok) }
-                    : new Adres2016.KimlikNoileKisiAdresBilgileri
-                    {
-                        YerlesimYeriAdresi = new Adres2016.YerlesimYeriAdresi
-                        {
-                            AdresTip = Nesne<Adres2016.Parametre>(adres.Element("AdresTip")),
-                            BeldeAdresi = (string)adres.Attribute("Bicim") == "Belde" ? Nesne<Adres2016.KimlikNoileBeldeAdresi>(adres) : null,
-                            IlIlceMerkezAdresi = (string)adres.Attribute("Bicim") == "Belde" ? null : Nesne<Adres2016.KimlikNoileIlIlceMerkezi>(adres),
-                        }
-                    }).ToArray()
+                    : new Adres2016.KimlikNoileKisiAdresBilgileri { YerlesimYeriAdresi = YerlesimYeri2016(adres) }).ToArray()
+            };
+        }
+
+        private static Adres2016.YerlesimYeriAdresi YerlesimYeri2016(XElement adres)
+        {
+            bool belde = (string)adres.Attribute("Bicim") == "Belde";
+            return new Adres2016.YerlesimYeriAdresi
+            {
+                AdresTip = Nesne<Adres2016.Parametre>(adres.Element("AdresTip")),
+                BeldeAdresi = belde ? Nesne<Adres2016.KimlikNoileBeldeAdresi>(adres) : null,
+                IlIlceMerkezAdresi = belde ? null : Nesne<Adres2016.KimlikNoileIlIlceMerkezi>(adres),
             };
         }
 
