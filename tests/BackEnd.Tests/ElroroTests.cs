@@ -71,6 +71,33 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void OneInstance_QueriedAgain_ShowsOnlyTheNewResult()
+        {
+            KisiBilgileri kisi = KisiBilgileri("12ab");
+            AdresNoBilgisi adres = AdresNoBilgisi("10000000146");
+
+            Assert.False(kisi.TCKimlikNoSorgula);
+            kisi.ArananTCKimlikNo = "10000000146";
+            Assert.True(kisi.TCKimlikNoSorgula);
+            Assert.True(kisi.TCKimlikNoSorgula);
+            Assert.Null(kisi.HataKodu);
+            Assert.Equal("A12B34567", kisi.SeriNo);
+            kisi.ArananTCKimlikNo = "99123456740";
+            Assert.True(kisi.TCKimlikNoSorgula);
+            Assert.Equal("99123456740", kisi.TCKimlikNo);
+            Assert.Equal("HANS", kisi.Ad);
+            Assert.Null(kisi.MedeniHal);
+
+            Assert.True(adres.AdresNoSorgula);
+            adres.TCKimlikNo = "11111111110";
+            Assert.True(adres.AdresNoSorgula);
+            Assert.Null(adres.AdresNo);
+            adres.TCKimlikNo = "10000000146";
+            Assert.True(adres.AdresNoSorgula);
+            Assert.Null(adres.HataKodu);
+        }
+
+        [Fact]
         public void WrongPassword_GivesFalseAndE()
         {
             KpsSunucu.JetonuUnut();

@@ -11,7 +11,7 @@ namespace Elroro.Kps.Sample.Net.WCF
 {
     /// <summary>
     /// Looks up the residence address number for TCKimlikNo. Outcomes are read from AdresNo and
-    /// HataKodu, which keep earlier values because they are never cleared.
+    /// HataKodu, which each lookup clears first.
     /// </summary>
     public class AdresNoBilgisi : IAdresNoBilgisi
     {
@@ -63,12 +63,14 @@ namespace Elroro.Kps.Sample.Net.WCF
         {
             get
             {
+                CustomChannelFactory<KimlikNoSorgulaAdresServis> cf = null;
                 try
                 {
+                    _AdresNo = _Hata = null;
 
                     // The factory is given a configuration file path, and
                     // KPSConfiguration.Instance.EndPoint is not passed here.
-                    CustomChannelFactory<KimlikNoSorgulaAdresServis> cf = new CustomChannelFactory<KimlikNoSorgulaAdresServis>(ConfigSettings.getConfigFilePath());
+                    cf = new CustomChannelFactory<KimlikNoSorgulaAdresServis>(ConfigSettings.getConfigFilePath());
 
                     cf.Credentials.SupportInteractive = false;
 
@@ -80,6 +82,8 @@ namespace Elroro.Kps.Sample.Net.WCF
                     sorgulaParam.Add(new KimlikNoileAdresSorguKriteri() { KimlikNo = long.Parse(TCKimlikNo) });
 
                     var p = channel.Sorgula(sorgulaParam);
+                    // Closing the factory closes the channel it made as well.
+                    cf.Close();
 
                     if (p.HataBilgisi == null)
                     {
@@ -108,6 +112,7 @@ namespace Elroro.Kps.Sample.Net.WCF
                 }
                 catch (Exception ex)
                 {
+                    cf?.Abort();
                     _Hata = "(e)" + ex.Message;
                     return false;
                 }

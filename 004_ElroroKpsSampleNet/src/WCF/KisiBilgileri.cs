@@ -10,8 +10,8 @@ namespace Elroro.Kps.Sample.Net.WCF
 {
     /// <summary>
     /// Queries the composite registry service for one ID number and keeps the result in fields read
-    /// through the getters below. Fields are never reset, so values from an earlier query on the
-    /// same instance remain unless the new response overwrites them.
+    /// through the getters below. Each query first clears them, so no value of an earlier query on
+    /// the same instance remains.
     /// </summary>
     public class KisiBilgileri : IKisiBilgileri
     {
@@ -122,14 +122,16 @@ namespace Elroro.Kps.Sample.Net.WCF
         {
             get
             {
+                ChannelFactory<BilesikKutukSorgulaKimlikNoServis> cf = null;
                 try
                 {
-
+                    _TCKimlikNo = _Ad = _Soyad = _DogumTarih = _AnneAd = _BabaAd = _DogumYer = _Cinsiyet = _MedeniHal = _CuzdanSeri = _CuzdanNo = _SeriNo = null;
+                    _Cilt = _AileSiraNo = _BireySiraNo = _Il = _IlKod = _Ilce = _IlceKod = _DogumYerKod = _HataKodu = null;
 
                     // The binding comes from the client endpoint named
                     // "BindingBilesikKutukSorgulaKimlikNoServis" in the application config, while
                     // the address is taken from the shared configuration.
-                    ChannelFactory<BilesikKutukSorgulaKimlikNoServis> cf = new ChannelFactory<BilesikKutukSorgulaKimlikNoServis>("BindingBilesikKutukSorgulaKimlikNoServis", new EndpointAddress(KPSConfiguration.Instance.EndPoint));
+                    cf = new ChannelFactory<BilesikKutukSorgulaKimlikNoServis>("BindingBilesikKutukSorgulaKimlikNoServis", new EndpointAddress(KPSConfiguration.Instance.EndPoint));
 
                     // Keeps WCF from opening an interactive credential selector, which a caller
                     // without a user interface could not answer.
@@ -145,6 +147,8 @@ namespace Elroro.Kps.Sample.Net.WCF
                     sorgulaParam.Add(new BilesikKutukSorgulaKimlikNoSorguKriteri() { KimlikNo = long.Parse(_ArananTCKimlikNo) });
 
                     var p = channel.Sorgula(sorgulaParam);
+                    // Closing the factory closes the channel it made as well.
+                    cf.Close();
 
                     // A non-null HataBilgisi means the whole request failed. It is stored as "Kod
                     // - Aciklama" and true is still returned.
@@ -179,8 +183,7 @@ namespace Elroro.Kps.Sample.Net.WCF
                                     _DogumYerKod = p.SorguSonucu[0].TCVatandasiKisiKutukleri.KisiBilgisi.DogumYerKod.ToString();
                                     _Cinsiyet = p.SorguSonucu[0].TCVatandasiKisiKutukleri.KisiBilgisi.TemelBilgisi.Cinsiyet.Kod.ToString();
 
-                                    // Without a status record, MedeniHal keeps whatever it held
-                                    // before.
+                                    // Without a status record, MedeniHal stays empty.
                                     if (p.SorguSonucu[0].TCVatandasiKisiKutukleri.KisiBilgisi.DurumBilgisi != null)
                                     {
                                         _MedeniHal = p.SorguSonucu[0].TCVatandasiKisiKutukleri.KisiBilgisi.DurumBilgisi.MedeniHal.Kod.ToString();
@@ -202,7 +205,7 @@ namespace Elroro.Kps.Sample.Net.WCF
 
                                 if (p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi != null)
                                 {
-                                    _SeriNo = string.IsNullOrEmpty(_SeriNo) ? p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi.SeriNo : "";
+                                    _SeriNo = string.IsNullOrEmpty(p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi.SeriNo) ? "" : p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi.SeriNo;
                                 }
                             }
 
@@ -288,7 +291,8 @@ namespace Elroro.Kps.Sample.Net.WCF
                         }
                         else
                         {
-                            _HataKodu = p.HataBilgisi.Kod + " - " + p.HataBilgisi.Aciklama;
+                            // No error and no record: HataBilgisi is null here.
+                            _HataKodu = "Kayıt bulunamadı.";
                         }
 
                     }
@@ -302,6 +306,7 @@ namespace Elroro.Kps.Sample.Net.WCF
                 {
                     // Any failure lands here, from parsing the input to making the call or reading
                     // the response. The "(e)" prefix sets it apart from service errors.
+                    cf?.Abort();
                     _HataKodu = "(e)" + ex.Message;
                     return false;
                 }

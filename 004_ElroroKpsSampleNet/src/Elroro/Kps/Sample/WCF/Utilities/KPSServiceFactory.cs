@@ -54,7 +54,16 @@ namespace Elroro.Kps.Sample.WCF.Utilities
                 token_request.AppliesTo = new EndpointAddress(KPSConfiguration.Instance.EndPoint); //KPS Servis'imizin adresi
                 RequestSecurityTokenResponse token_response;
 
-                token = channel.Issue(token_request,out token_response);
+                try
+                {
+                    token = channel.Issue(token_request,out token_response);
+                }
+                finally
+                {
+                    // The token outlives the issue channel; the factory and its channel are
+                    // released whether issuing succeeded or threw.
+                    factory.Abort();
+                }
             }
 
             return token;
