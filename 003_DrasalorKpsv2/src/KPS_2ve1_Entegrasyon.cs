@@ -191,8 +191,12 @@ namespace Drasalor.Kps.v2
         {
             get
             {
+                ChannelFactory<KisiSorgulaTCKimlikNoServis> KisiSorgulaTCKimlikNoServisfactory = null;
                 try
                 {
+                    this._Ad = this._Soyad = this._DogumTarih = this._AnneAd = this._BabaAd = this._DogumYer = this._AileSiraNo = null;
+                    this._BireySiraNo = this._Cilt = this._Il = this._Ilce = this._Cinsiyet = this._HataKodu = null;
+                    this._IlKod = this._IlceKod = 0;
 
                     #region policy
                     // Transport security is HTTPS, while the caller is identified by an issued
@@ -210,7 +214,7 @@ namespace Drasalor.Kps.v2
                     #endregion
 
                     #region STS client
-                    ChannelFactory<KisiSorgulaTCKimlikNoServis> KisiSorgulaTCKimlikNoServisfactory = new ChannelFactory<KisiSorgulaTCKimlikNoServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
+                    KisiSorgulaTCKimlikNoServisfactory = new ChannelFactory<KisiSorgulaTCKimlikNoServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
                     // Keeps the client from offering an interactive token selection, which a web
                     // process has no user to answer.
                     KisiSorgulaTCKimlikNoServisfactory.Credentials.SupportInteractive = false;
@@ -231,6 +235,8 @@ namespace Drasalor.Kps.v2
                     ktckimlikno.TCKimlikNo = Int64.Parse(this._ArananTCKimlikNo);
                     kisiSorguKriterleri.Add(ktckimlikno);
                     KisiBilgisiSonucu kisiBilgisiSonucu = KisiSorgulaTCKimlikNoServisproxy.ListeleCoklu(kisiSorguKriterleri);
+                    // Closing the factory closes the channel it made as well.
+                    KisiSorgulaTCKimlikNoServisfactory.Close();
                     #endregion
 
                     #region hataBilgisi null değilse hata kodu fonksiyona ver
@@ -245,8 +251,7 @@ namespace Drasalor.Kps.v2
                     {
                         #region kisiBilgisine for each ile işle
                         // If SorguSonucu is empty, the loop body never runs. The output properties
-                        // then keep whatever values they held before, and the call still returns
-                        // true.
+                        // then stay empty, and the call still returns true.
                         foreach (KisiBilgisi kisiBilgisi in kisiBilgisiSonucu.SorguSonucu)
                         {
                             #region kisiBilgisi HataBilgisi null değilse hata kodu fonksiyona ver
@@ -299,6 +304,7 @@ namespace Drasalor.Kps.v2
                     // Every exception ends here, whether it comes from building the channel, from
                     // the call itself or from reading the response. HataKodu gets the message, and
                     // the result is false.
+                    KisiSorgulaTCKimlikNoServisfactory?.Abort();
                     this._HataKodu = "(e)" + ex.Message.ToString();
                     return false;
                 }
@@ -394,8 +400,11 @@ namespace Drasalor.Kps.v2
             // as TCKimlikNoSorgula.
             get
             {
+                ChannelFactory<KisiSorgulaKisiBilgiServis> KisiSorgulaKisiBilgiServisfactory = null;
                 try
                 {
+                    this._TCKimlikNo = 0;
+                    this._HataKodu = null;
 
                     #region policy
                     WS2007HttpBinding spBinding = new WS2007HttpBinding(SecurityMode.TransportWithMessageCredential);
@@ -408,7 +417,7 @@ namespace Drasalor.Kps.v2
                     #endregion
 
                     #region STS client
-                    ChannelFactory<KisiSorgulaKisiBilgiServis> KisiSorgulaKisiBilgiServisfactory = new ChannelFactory<KisiSorgulaKisiBilgiServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
+                    KisiSorgulaKisiBilgiServisfactory = new ChannelFactory<KisiSorgulaKisiBilgiServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
                     KisiSorgulaKisiBilgiServisfactory.Credentials.SupportInteractive = false;
                     ChannelFactoryOperations.ConfigureChannelFactory<KisiSorgulaKisiBilgiServis>(KisiSorgulaKisiBilgiServisfactory);
                     KisiSorgulaKisiBilgiServis ServisProxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaKisiBilgiServis>(KisiSorgulaKisiBilgiServisfactory, KPSServiceFactory.Instance.CreateToken());
@@ -442,6 +451,7 @@ namespace Drasalor.Kps.v2
                     ktckimlikno.KisiSorguModu = KisiSorguMode.Normal;
                     kisiSorguKriterleri.Add(ktckimlikno);
                     KisiBilgilerindenKisiBilgisiSonucu kisiBilgisiSonucu = ServisProxy.ListeleCoklu(kisiSorguKriterleri);
+                    KisiSorgulaKisiBilgiServisfactory.Close();
                     #endregion
 
                     #region hataBilgisi null değilse hata kodu fonksiyona ver
@@ -468,8 +478,7 @@ namespace Drasalor.Kps.v2
                                 List<KisiBilgilerindenKisiBilgisi> deger = kisiBilgisiSonucu.SorguSonucu;
 
                                 // Only the ID number is taken from the result. If no record
-                                // arrives without an error, _TCKimlikNo keeps its previous value,
-                                // which is 0 on a new instance.
+                                // arrives without an error, _TCKimlikNo stays 0.
                                 this._TCKimlikNo = deger[0].TCKimlikNo.Value;
 
                                 #endregion
@@ -483,6 +492,7 @@ namespace Drasalor.Kps.v2
                 }
                 catch (Exception ex)
                 {
+                    KisiSorgulaKisiBilgiServisfactory?.Abort();
                     this._HataKodu = "(e)" + ex.Message.ToString();
                     return false;
                 }
@@ -581,8 +591,11 @@ namespace Drasalor.Kps.v2
             // "(e)" prefixes.
             get
             {
+                ChannelFactory<KisiSorgulaKayitYeriServis> KisiSorgulaKayitYeriServisfactory = null;
                 try
                 {
+                    this._TCKimlikNo = 0;
+                    this._HataKodu = null;
 
                     #region policy
                     WS2007HttpBinding spBinding = new WS2007HttpBinding(SecurityMode.TransportWithMessageCredential);
@@ -595,7 +608,7 @@ namespace Drasalor.Kps.v2
                     #endregion
 
                     #region STS client
-                    ChannelFactory<KisiSorgulaKayitYeriServis> KisiSorgulaKayitYeriServisfactory = new ChannelFactory<KisiSorgulaKayitYeriServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
+                    KisiSorgulaKayitYeriServisfactory = new ChannelFactory<KisiSorgulaKayitYeriServis>(spBinding, new EndpointAddress(ConfigSettings.GetEndpointAddress("BindingKisiSorgulaTCKimlikNoServis")));
                     KisiSorgulaKayitYeriServisfactory.Credentials.SupportInteractive = false;
                     ChannelFactoryOperations.ConfigureChannelFactory<KisiSorgulaKayitYeriServis>(KisiSorgulaKayitYeriServisfactory);
                     KisiSorgulaKayitYeriServis KisiSorgulaKayitYeriServisproxy = ChannelFactoryOperations.CreateChannelWithIssuedToken<KisiSorgulaKayitYeriServis>(KisiSorgulaKayitYeriServisfactory, KPSServiceFactory.Instance.CreateToken());
@@ -615,6 +628,7 @@ namespace Drasalor.Kps.v2
 
                     kisiSorguKriterleri.Add(ktckimlikno);
                     KayitYerindenKisiBilgisiSonucu kisiBilgisiSonucu = KisiSorgulaKayitYeriServisproxy.ListeleCoklu(kisiSorguKriterleri);
+                    KisiSorgulaKayitYeriServisfactory.Close();
                     #endregion
 
                     #region hataBilgisi null değilse hata kodu fonksiyona ver
@@ -638,9 +652,8 @@ namespace Drasalor.Kps.v2
                                 #region kisibilgisine for each ile işlenmesindeki bilgiyi yerleştir değişkenlere
                                 List<KayitYerindenKisiBilgisi> deger = kisiBilgisiSonucu.SorguSonucu;
 
-                                // As in SorgulaKisiBilgi, the ID keeps its previous value, 0 on a
-                                // new instance, when every record carries an error or the list is
-                                // empty.
+                                // As in SorgulaKisiBilgi, the ID stays 0 when every record carries
+                                // an error or the list is empty.
                                 this._TCKimlikNo = deger[0].TCKimlikNo.Value;
 
                                 #endregion
@@ -654,6 +667,7 @@ namespace Drasalor.Kps.v2
                 }
                 catch (Exception ex)
                 {
+                    KisiSorgulaKayitYeriServisfactory?.Abort();
                     this._HataKodu = "(e)" + ex.Message.ToString();
                     return false;
                 }

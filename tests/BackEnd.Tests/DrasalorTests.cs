@@ -62,26 +62,33 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void NoSuchPerson_GivesTrueWithRecordError()
+        public void NoSuchPerson_AfterOneFound_GivesTrueWithRecordErrorOnly()
         {
-            KisiBilgileri kisi = KisiBilgileri("11111111110");
-            SorgulaKisiBilgi kadin = SorgulaKisiBilgi(1);
+            KisiBilgileri kisi = KisiBilgileri("12345678028");
+            SorgulaKisiBilgi sorgu = SorgulaKisiBilgi(0);
+            Assert.True(kisi.TCKimlikNoSorgula);
+            Assert.True(sorgu.KisiBilgisindenTCNoBul);
+            kisi.ArananTCKimlikNo = "11111111110";
+            sorgu.Cinsiyet = 1;
 
             Assert.True(kisi.TCKimlikNoSorgula);
             Assert.Equal("(k)Kayıt bulunamadı.", kisi.HataKodu);
             Assert.Null(kisi.Ad);
-            Assert.True(kadin.KisiBilgisindenTCNoBul);
-            Assert.Equal("(k)Kayıt bulunamadı.", kadin.HataKodu);
-            Assert.Equal(0L, kadin.TCKimlikNo);
+            Assert.True(sorgu.KisiBilgisindenTCNoBul);
+            Assert.Equal("(k)Kayıt bulunamadı.", sorgu.HataKodu);
+            Assert.Equal(0L, sorgu.TCKimlikNo);
         }
 
         [Fact]
-        public void EmptyArananTCKimlikNo_GivesFalseAndE()
+        public void EmptyArananTCKimlikNo_GivesFalseAndE_TheNextQueryClearsIt()
         {
             KisiBilgileri kisi = KisiBilgileri("");
 
             Assert.False(kisi.TCKimlikNoSorgula);
             Assert.StartsWith("(e)", kisi.HataKodu);
+            kisi.ArananTCKimlikNo = "12345678028";
+            Assert.True(kisi.TCKimlikNoSorgula);
+            Assert.Null(kisi.HataKodu);
         }
     }
 }
