@@ -205,7 +205,7 @@ namespace Elroro.Kps.Sample.Net.WCF
 
                                 if (p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi != null)
                                 {
-                                    _SeriNo = string.IsNullOrEmpty(p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi.SeriNo) ? "" : p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi.SeriNo;
+                                    _SeriNo = p.SorguSonucu[0].TCVatandasiKisiKutukleri.TCKKBilgisi.SeriNo ?? "";
                                 }
                             }
 
