@@ -210,7 +210,6 @@ namespace Drasalor.Kps.v2
                     // With no security context established, no secure conversation session is set
                     // up, and every message carries the issued token itself.
                     spBinding.Security.Message.EstablishSecurityContext = false;
-                    spBinding.Security.Message.EstablishSecurityContext = false;
                     #endregion
 
                     #region STS client
@@ -305,7 +304,7 @@ namespace Drasalor.Kps.v2
                     // the call itself or from reading the response. HataKodu gets the message, and
                     // the result is false.
                     KisiSorgulaTCKimlikNoServisfactory?.Abort();
-                    this._HataKodu = "(e)" + ex.Message.ToString();
+                    this._HataKodu = "(e)" + ex.Message;
                     return false;
                 }
             }
@@ -413,7 +412,6 @@ namespace Drasalor.Kps.v2
                     spBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
                     spBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
                     spBinding.Security.Message.EstablishSecurityContext = false;
-                    spBinding.Security.Message.EstablishSecurityContext = false;
                     #endregion
 
                     #region STS client
@@ -426,12 +424,6 @@ namespace Drasalor.Kps.v2
                     #region TCKimlikNo sorgusu
                     List<KisiSorgulaKisiBilgiSorguKriteri> kisiSorguKriterleri = new List<KisiSorgulaKisiBilgiSorguKriteri>();
 
-                    // A DogumTarih that was never set is DateTime.MinValue, so year 1, month 1 and
-                    // day 1 are sent.
-                    int dY = this._DogumTarih.Date.Year;
-                    int dA = this._DogumTarih.Date.Month;
-                    int dG = this._DogumTarih.Date.Day;
-
                     CstCinsiyet cinsiyet = CstCinsiyet.Bilinmeyen;
                     // Cinsiyet 0 is sent as Erkek and any other value as Kadin, so Bilinmeyen is
                     // never sent.
@@ -443,9 +435,11 @@ namespace Drasalor.Kps.v2
                     ktckimlikno.Soyad = this._Soyad;
                     ktckimlikno.AnneAd = this._AnneAd;
                     ktckimlikno.BabaAd = this._BabaAd;
-                    ktckimlikno.DogumTarihYil = dY;
-                    ktckimlikno.DogumTarihAy = dA;
-                    ktckimlikno.DogumTarihGun = dG;
+                    // A DogumTarih that was never set is DateTime.MinValue, so year 1, month 1 and
+                    // day 1 are sent.
+                    ktckimlikno.DogumTarihYil = this._DogumTarih.Date.Year;
+                    ktckimlikno.DogumTarihAy = this._DogumTarih.Date.Month;
+                    ktckimlikno.DogumTarihGun = this._DogumTarih.Date.Day;
                     ktckimlikno.DogumYer = this._DogumYer;
                     ktckimlikno.Cinsiyet = cinsiyet;
                     ktckimlikno.KisiSorguModu = KisiSorguMode.Normal;
@@ -493,7 +487,7 @@ namespace Drasalor.Kps.v2
                 catch (Exception ex)
                 {
                     KisiSorgulaKisiBilgiServisfactory?.Abort();
-                    this._HataKodu = "(e)" + ex.Message.ToString();
+                    this._HataKodu = "(e)" + ex.Message;
                     return false;
                 }
             }
@@ -604,7 +598,6 @@ namespace Drasalor.Kps.v2
                     spBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
                     spBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
                     spBinding.Security.Message.EstablishSecurityContext = false;
-                    spBinding.Security.Message.EstablishSecurityContext = false;
                     #endregion
 
                     #region STS client
@@ -668,7 +661,7 @@ namespace Drasalor.Kps.v2
                 catch (Exception ex)
                 {
                     KisiSorgulaKayitYeriServisfactory?.Abort();
-                    this._HataKodu = "(e)" + ex.Message.ToString();
+                    this._HataKodu = "(e)" + ex.Message;
                     return false;
                 }
             }
