@@ -22,7 +22,7 @@ namespace Drasalor.Kps.v2
         #region public alanlar
 
         /// <summary>
-        /// KPS endpooint set etmek için kullanılır.
+        /// KPS endpoint set etmek için kullanılır.
         /// </summary>
         public string fnSetEndPoint
         {
@@ -53,7 +53,7 @@ namespace Drasalor.Kps.v2
             set { _ArananTCKimlikNo = value; }
         }
         /// <summary>
-        /// KPS bağlantı problemi varsa private variable'a belirtiliyor onu okuyuyoruz
+        /// KPS bağlantı problemi varsa private variable'a belirtiliyor onu okuyoruz
         /// </summary>
         public string HataKodu
         {

@@ -15,7 +15,7 @@ namespace Elroro.Kps.Sample.Net.WCF
     /// </summary>
     public class KisiBilgileri : IKisiBilgileri
     {
-        #region "Taghelper Fileds"
+        #region "Fields and properties"
         private string _TCKimlikNo;
         private string _Ad;
         private string _Soyad;
@@ -77,7 +77,7 @@ namespace Elroro.Kps.Sample.Net.WCF
 
 
 
-        // Kontrol Edilecek KimilkNo
+        // Kontrol Edilecek KimlikNo
         private string _ArananTCKimlikNo;
         /// <summary>
         /// Must hold a decimal ID number before TCKimlikNoSorgula is read. Null, non-digits or a
